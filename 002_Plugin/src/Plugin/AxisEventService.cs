@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using AxAXISMEDIACONTROLLib;
 using Plugin_AXIS_helper;
 using System.IO;
-using Vlc.DotNet.Core;
 using Vlc.DotNet.Forms;
 
 namespace Plugin

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 
-using Event_Receiver;
-using Event_Receiver.Events;
 using Plugin_AXIS_helper;
 
 namespace Plugin {

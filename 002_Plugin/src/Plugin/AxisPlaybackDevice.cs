@@ -371,6 +371,7 @@ namespace Plugin
 						sendDebugAll("found uri to play in main camera: " + mainCameraMediaUri.ToString());
 						DateService.goBackMainCamera(requestedTime);
 						PlaybackServiceLeft.goBack(mainCameraMediaUri.ToString(), RecordingServiceLeft.SeekPosition, Device);
+						RecordingServiceLeft.prepareNextRecording();
 						PlaybackServiceLeft.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 						PlaybackServiceLeft.MilenorAMC.PlayState = MilenorAMC_PlayState.PLAYING;
 					}

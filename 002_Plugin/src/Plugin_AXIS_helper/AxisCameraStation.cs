@@ -216,7 +216,7 @@ namespace Plugin_AXIS_helper
         {
             try
             {
-                ListCamerasResponse cameraListResponse = _cameraManagementClient.ListCameras(null, 0, Int32.MaxValue);
+                CameraList cameraListResponse = _cameraManagementClient.ListCameras(null, 0, Int32.MaxValue);
                 Camera[] cameraIdList = cameraListResponse.Cameras;
 
                 foreach (Camera camera in cameraIdList)

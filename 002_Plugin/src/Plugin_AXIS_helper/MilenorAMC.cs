@@ -165,10 +165,11 @@ namespace Plugin_AXIS_helper
 
             try
             {
-                if (this.ShowState == MilenorAMC_ShowState.SHOWN)
+                if (this.ShowState == MilenorAMC_ShowState.HIDDEN)
                 {
                     sendDebugAll("MilenorAMC.show");
                     AMC.Show();
+                    ShowState = MilenorAMC_ShowState.SHOWN;
                 }
                 else
                 {
