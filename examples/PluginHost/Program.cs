@@ -33,19 +33,19 @@ namespace PluginHost
         {
             try
             {
-                int n = command.Length > 1 ? int.Parse(command[command.Length - 1]) : 0;
+                int n() => int.Parse(command[command.Length - 1]);
                 switch (command.Length == 0 ? "" : command[0])
                 {
                     case "live": Console.WriteLine("live: " + plugin.LiveDevice.play()); break;
                     case "pause": plugin.LiveDevice.pause(); break;
                     case "stop": plugin.LiveDevice.stop(); break;
-                    case "ptz": plugin.LiveDevice.sendPtzCommand(command[1], n); break;
-                    case "zoom": plugin.LiveDevice.sendZoomCommand(n); break;
-                    case "focus": plugin.LiveDevice.sendFocusCommand(n); break;
-                    case "iris": plugin.LiveDevice.sendIrisCommand(n); break;
-                    case "setpreset": plugin.LiveDevice.setPreset(n); break;
-                    case "gotopreset": plugin.LiveDevice.gotoPreset(n); break;
-                    case "goback": Console.WriteLine("goback: " + plugin.PlaybackDevice.goBack(n)); break;
+                    case "ptz": plugin.LiveDevice.sendPtzCommand(command[1], n()); break;
+                    case "zoom": plugin.LiveDevice.sendZoomCommand(n()); break;
+                    case "focus": plugin.LiveDevice.sendFocusCommand(n()); break;
+                    case "iris": plugin.LiveDevice.sendIrisCommand(n()); break;
+                    case "setpreset": plugin.LiveDevice.setPreset(n()); break;
+                    case "gotopreset": plugin.LiveDevice.gotoPreset(n()); break;
+                    case "goback": Console.WriteLine("goback: " + plugin.PlaybackDevice.goBack(n())); break;
                     case "event": plugin.PlaybackDevice.playEvent(new FileInfo(command[1]), DateTime.Parse(command[2])); break;
                     case "finish": plugin.PlaybackDevice.finishEvent(); break;
                     case "time":
