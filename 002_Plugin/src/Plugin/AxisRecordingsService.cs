@@ -96,6 +96,7 @@ namespace Plugin
             if (Recordings != null && Index != -1 && Index < Recordings.Count() - 1)
             {
                 Index++;
+                SeekPosition = 0;
                 return true;
             }
             else
