@@ -64,7 +64,8 @@ namespace Plugin.Tests
                     string output = Output(() => plugin = new Plugin_AXIS(config));
                     form.Controls.Add(plugin);
                     form.Show();
-                    Assert.StartsWith("ERROR: Error reading device configuration file: ", output);
+                    // The licence check runs alongside, so its status may already stand in front.
+                    Assert.Matches("^(\\[Invalid License\\] )?ERROR: Error reading device configuration file: ", output);
                     Assert.Empty(plugin.MilenorAMCs);
                     Assert.Null(plugin.LiveDevice);
                     AwaitLicenceCheck(plugin);

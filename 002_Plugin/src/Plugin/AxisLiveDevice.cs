@@ -360,13 +360,13 @@ namespace Plugin {
                         else {
                             // The profile is applied only when the camera station accepts it as
                             // valid. Otherwise the default profile stays in place.
-                            if(ACS.ACSTestValidStreamProfile(Device, false)) {
+                            if(ACS.ACSTestValidStreamProfile(Device, paired)) {
                                 sendDebugAll("Trying to set new ACS Stream profile for device with serial number " + serialNumber);
                                 sendDebugAll("\t Compression = " + ACSCompression);
                                 sendDebugAll("\t Encoding = " + ACSEncoding);
                                 sendDebugAll("\t Frame Rate = " + ACSFrameRate);
                                 sendDebugAll("\t Resolution = " + ACSResolution);
-                                ACS.ACSSetStreamProfile(Device, false);
+                                ACS.ACSSetStreamProfile(Device, paired);
                             }
                             else {
                                 sendDebugAll("Using default ACS profile for device with serial number " + Device._serialNumber);

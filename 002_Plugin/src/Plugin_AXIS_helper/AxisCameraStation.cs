@@ -42,7 +42,7 @@ namespace Plugin_AXIS_helper
         public bool ACSProfileExists(StreamProfile newProfile)
         {
             Plugin_AXIS.camerastation.Filter listProfileFilter = ACSCreateCameraIdFilter(newProfile.SourceToken);
-            StreamProfile[] profileList = _mediaConfigurationClient.ListStreamProfiles(listProfileFilter, 0, 1);
+            StreamProfile[] profileList = ACSCall(() => _mediaConfigurationClient.ListStreamProfiles(listProfileFilter, 0, 1));
             bool isSame = false;
             foreach (StreamProfile profile in profileList)
             {
@@ -122,7 +122,7 @@ namespace Plugin_AXIS_helper
 
             if (!ACSProfileExists(streamToSet))
             {
-                _mediaConfigurationClient.SetStreamProfile(streamToSet);
+                ACSCall(() => { _mediaConfigurationClient.SetStreamProfile(streamToSet); return true; });
                 return true;
             }
 
@@ -144,8 +144,15 @@ namespace Plugin_AXIS_helper
                     }
                 }
             };
-            Plugin_AXIS.camerastation.MediaUri mediaUri = _mediaConfigurationClient.GetStreamUri(deviceId, protocolStack);
+            Plugin_AXIS.camerastation.MediaUri mediaUri = ACSCall(() => _mediaConfigurationClient.GetStreamUri(deviceId, protocolStack));
             return $"{"axrtsphttp"}://{_host}:{_port + 1}/{mediaUri.Uri.ToString()}";
+        }
+
+        //Makes a station call on a pool thread: under Mono, a call answered by the server's Basic challenge
+        //hangs until it times out when made on a thread with a synchronization context (the host's UI thread)
+        private static T ACSCall<T>(Func<T> call)
+        {
+            return System.Threading.Tasks.Task.Run(call).GetAwaiter().GetResult();
         }
 
         //Gets the current state of the WCF Client services
@@ -216,7 +223,7 @@ namespace Plugin_AXIS_helper
         {
             try
             {
-                CameraList cameraListResponse = _cameraManagementClient.ListCameras(null, 0, Int32.MaxValue);
+                CameraList cameraListResponse = ACSCall(() => _cameraManagementClient.ListCameras(null, 0, Int32.MaxValue));
                 Camera[] cameraIdList = cameraListResponse.Cameras;
 
                 foreach (Camera camera in cameraIdList)
@@ -238,7 +245,7 @@ namespace Plugin_AXIS_helper
         //Sends a PTZ command to a device in ACS based on its ACSId and the desired PTZ command
         public void ACSSendPTZCommand(string deviceId, string command)
         {
-            _ptzControlClient.SetPtzOperation(deviceId, command);
+            ACSCall(() => _ptzControlClient.SetPtzOperation(deviceId, command));
         }
 
         //Creates a recording filter based on the recording id
@@ -279,7 +286,7 @@ namespace Plugin_AXIS_helper
             List<Recording> result = new List<Recording>();
             Plugin_AXIS.storage.Filter filter = ACSCreateDeviceDateFilter(start, DateTime.MaxValue, deviceId);
 
-            RecordingInformationList recordingList = _storageBasicClient.ListRecordings(filter, skip, take);
+            RecordingInformationList recordingList = ACSCall(() => _storageBasicClient.ListRecordings(filter, skip, take));
 
             if (recordingList != null)
             {
@@ -332,14 +339,14 @@ namespace Plugin_AXIS_helper
         {
             RecordingBlockInformationList recordingBlockList = new RecordingBlockInformationList();
             Plugin_AXIS.storage.Filter recordingBlockFilter = ACSCreateRecordingFilter(recordingID);
-            return recordingBlockList = _storageBasicClient.ListRecordingBlocks(recordingBlockFilter, 0, Int32.MaxValue);
+            return recordingBlockList = ACSCall(() => _storageBasicClient.ListRecordingBlocks(recordingBlockFilter, 0, Int32.MaxValue));
         }
 
         //Gets the start time of a recording
         public DateTime ACSGetRecordingStart(string recordingID)
         {
             DateTime start = new DateTime();
-            RecordingAttributes attributes = _storageBasicClient.GetRecordingAttributes(recordingID);
+            RecordingAttributes attributes = ACSCall(() => _storageBasicClient.GetRecordingAttributes(recordingID));
             start = attributes.StartTime.ToLocalTime();
             return start;
         }
@@ -359,7 +366,7 @@ namespace Plugin_AXIS_helper
                     }
                 }
             };
-            Plugin_AXIS.storage.MediaUri mediaUri = _storagePlaybackClient.GetPlaybackUri(recordingId, protocolStack);
+            Plugin_AXIS.storage.MediaUri mediaUri = ACSCall(() => _storagePlaybackClient.GetPlaybackUri(recordingId, protocolStack));
             return $"{"axrtsphttp"}://{_host}:{_port + 1}/{mediaUri.Uri.ToString()}";
         }
         
