@@ -82,6 +82,12 @@ namespace Plugin.Tests
                 var lines = Output(() => plugin.LiveDevice.stop()).Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.NotEmpty(lines);
                 Assert.All(lines, line => Assert.StartsWith("[Invalid License] AMC_0: ", line));
+
+                // The host opens the licence window from the plug-in.
+                plugin.License.showLicenseForm();
+                Form window = Application.OpenForms.OfType<vLicense.vLicenseForm>().Single();
+                Assert.Equal("Invalid", window.Controls.Find("labelType", true)[0].Text);
+                window.Close();
             }
             finally { TestHost.Close(plugin); }
         }

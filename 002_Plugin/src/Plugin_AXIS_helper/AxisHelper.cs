@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Net;
 
@@ -55,7 +54,7 @@ namespace Plugin_AXIS_helper
         private static Dictionary<string, string> readParameters(string host, int port, string username, string password, int timeout, string groups)
         {
             string answer = sendRequest($"http://{host}:{port}/axis-cgi/param.cgi?action=list&group={groups}", username, password, timeout);
-            return new StringReader(answer).ReadToEnd().Split('\n')
+            return answer.Split('\n')
                 .Select(line => line.Trim().Split(new[] { '=' }, 2))
                 .Where(pair => pair.Length == 2)
                 .ToDictionary(pair => pair[0], pair => pair[1]);
