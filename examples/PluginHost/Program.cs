@@ -11,7 +11,7 @@ namespace PluginHost
     /// </summary>
     static class Program
     {
-        const string Usage = "usage: live | pause | stop | ptz <move> <speed> | zoom <n> | focus <n> | iris <n> | setpreset <n> | gotopreset <n> | goback <seconds> | event <file> <date> | finish | time | license | quit";
+        const string Usage = "usage: live | pause | stop | ptz <move> <speed> | zoom <n> | focus <n> | iris <n> | setpreset <n> | gotopreset <n> | goback <seconds> | event <file> <date> | finish | eventtime | eventpause | reset | time | license | quit";
 
         [STAThread]
         static void Main(string[] args)
@@ -48,6 +48,9 @@ namespace PluginHost
                     case "goback": Console.WriteLine("goback: " + plugin.PlaybackDevice.goBack(n())); break;
                     case "event": plugin.PlaybackDevice.playEvent(new FileInfo(command[1]), DateTime.Parse(command[2])); break;
                     case "finish": plugin.PlaybackDevice.finishEvent(); break;
+                    case "eventtime": plugin.PlaybackDevice.usingEventTime(); break;
+                    case "eventpause": plugin.PlaybackDevice.EventService.togglePause(); Console.WriteLine("eventpause: clip " + (plugin.PlaybackDevice.EventService.VLC.IsPlaying ? "playing" : "paused")); break;
+                    case "reset": plugin.PlaybackDevice.reset(); break;
                     case "time":
                         Console.WriteLine("live {0:s}, main {1:s}, support {2:s}, event {3:s}", plugin.LiveDevice.getTime(), plugin.PlaybackDevice.getMainCameraTime(),
                             plugin.PlaybackDevice.getSupportCameraTime(), plugin.PlaybackDevice.getEventTime(true));

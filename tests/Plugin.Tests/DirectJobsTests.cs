@@ -211,9 +211,21 @@ namespace Plugin.Tests
 
             playback.finishEvent();
             Assert.False(vlc.Visible);
-            Assert.True(plugin.LiveDevice.play());
             Assert.True(main.AMC.Visible);
             Assert.Equal(MilenorAMC_ShowState.SHOWN, main.ShowState);
+        }
+
+        [Fact]
+        public void GoBackAfterUsingEventTimeCountsFromTheEventsTime()
+        {
+            var camera = Camera(out int port);
+            plugin = TestHost.Start(Device(port));
+            DateTime eventDate = DateTime.Parse(DateTime.Now.AddMinutes(-30).ToString("s"));
+            plugin.PlaybackDevice.playEvent(new FileInfo("event.mp4"), eventDate);
+            plugin.PlaybackDevice.usingEventTime();
+            Assert.True(plugin.PlaybackDevice.goBack(-60));
+            AssertPlaysFrom(camera, plugin.MilenorAMCs[0].AMC, 1860);
+            Assert.Equal(eventDate.AddSeconds(-60), plugin.PlaybackDevice.getMainCameraTime());
         }
     }
 }

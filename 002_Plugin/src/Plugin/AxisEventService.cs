@@ -149,6 +149,7 @@ namespace Plugin
                 VLC.Stop();
             }
             VLC.Hide();
+            MilenorAMC.show();
         }
 
         //Makes the VLC player cover the same space as the AMC player, hides the AMC and plays the event video.
