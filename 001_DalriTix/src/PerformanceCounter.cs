@@ -73,13 +73,13 @@ namespace DalriTix
         public int Interval
         {
             get { return _timer.Interval; }
-            // Setting the interval also starts the timer even if profiling was stopped, while
-            // IsRunning keeps its old value.
+            // Setting the interval restarts the timer only while profiling runs.
             set
             {
                 _timer.Stop();
                 _timer.Interval = value;
-                _timer.Start();
+                if (_isRunning)
+                    _timer.Start();
             }
         }
 

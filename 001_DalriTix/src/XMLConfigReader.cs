@@ -21,11 +21,10 @@ namespace DalriTix
             try
             {
                 XmlSerializer mySerializer = new XmlSerializer(deviceConfig.GetType());
-                // If Deserialize throws, the stream is not closed and the file stays open until
-                // the stream is finalized.
-                FileStream myFileStream = new FileStream(fullPath, FileMode.Open);
-                deviceConfig = mySerializer.Deserialize(myFileStream);
-                myFileStream.Close();
+                using (FileStream myFileStream = new FileStream(fullPath, FileMode.Open))
+                {
+                    deviceConfig = mySerializer.Deserialize(myFileStream);
+                }
             }
             catch (System.InvalidOperationException ex)
             {

@@ -17,9 +17,10 @@ namespace DalriTix
                 XmlSerializer mySerializer = new XmlSerializer(deviceConfig.GetType());
                 // FileMode.Create truncates an existing file, so a failed serialization can leave
                 // a partial or empty file.
-                FileStream myFileStream = new FileStream(fullPath,FileMode.Create);
-                mySerializer.Serialize(myFileStream, deviceConfig);
-                myFileStream.Close();
+                using (FileStream myFileStream = new FileStream(fullPath,FileMode.Create))
+                {
+                    mySerializer.Serialize(myFileStream, deviceConfig);
+                }
                 ret = true;
             }
             catch (Exception ex)
@@ -52,9 +53,10 @@ namespace DalriTix
                 }
 
                 XmlSerializer mySerializer = new XmlSerializer(deviceConfig.GetType());
-                FileStream myFileStream = new FileStream(fullPath, FileMode.Create);
-                mySerializer.Serialize(myFileStream, deviceConfig);
-                myFileStream.Close();
+                using (FileStream myFileStream = new FileStream(fullPath, FileMode.Create))
+                {
+                    mySerializer.Serialize(myFileStream, deviceConfig);
+                }
                 ret = true;
             }
             catch (Exception ex)

@@ -72,12 +72,12 @@ namespace Plugin.Tests
             Assert.Equal($"axrtsphttp://127.0.0.1:{port}/axis-media/media.amp?camera=1&videocodec=h264", amc.AMC.MediaURL);
             Assert.Equal(MilenorAMC_Status.LIVE, amc.Status);
             var states = new List<int> { amc.AMC.Status };
-            foreach (Action job in new Action[] { plugin.LiveDevice.pause, plugin.LiveDevice.pause, plugin.LiveDevice.stop })
+            foreach (Action job in new Action[] { plugin.LiveDevice.pause, plugin.LiveDevice.pause, plugin.LiveDevice.stop, amc.play, plugin.LiveDevice.pause })
             {
                 job();
                 states.Add(amc.AMC.Status);
             }
-            Assert.Equal(new[] { 2, 4, 2, 1 }, states); // playing, paused, playing, stopped
+            Assert.Equal(new[] { 2, 4, 2, 1, 2, 4 }, states); // playing, paused, playing, stopped, played again, paused
 
             plugin.disconnect();
             Assert.Empty(plugin.Controls.OfType<AxAxisMediaControl>());
@@ -179,6 +179,11 @@ namespace Plugin.Tests
             Assert.InRange((DateTime.UtcNow - first).TotalMinutes, 60, 61); // the stand-in records from an hour before it started
             Assert.Equal(0, amc.CurrentPosition);
             Assert.Equal(first.ToLocalTime(), plugin.PlaybackDevice.getMainCameraTime());
+
+            // A refused request leaves the clock running
+            Assert.False(plugin.PlaybackDevice.goBack(7200));
+            TestHost.Pump(2500);
+            Assert.InRange((plugin.PlaybackDevice.getMainCameraTime() - first.ToLocalTime()).TotalSeconds, 2, 3);
         }
 
         [Fact]

@@ -34,7 +34,10 @@ namespace Plugin.Tests
         public void StartPutsThePlayersSideBySideAndWiresTheDevicesToThem(bool dual)
         {
             int port = DirectJobsTests.FreePort(), pairedPort = port + 1;
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath(); // a host started from another folder
             Plugin_AXIS plugin = TestHost.Start(DirectJobsTests.Device(port, dual ? pairedPort : 0));
+            Environment.CurrentDirectory = folder;
             try
             {
                 var amcs = plugin.MilenorAMCs;
@@ -46,6 +49,8 @@ namespace Plugin.Tests
                 Assert.Equal(new[] { amcs[0], amcs[0], amcs[0], amcs.ElementAtOrDefault(1), amcs.ElementAtOrDefault(1) }, new[] { plugin.LiveDevice.LiveServiceLeft.MilenorAMC,
                     playback.PlaybackServiceLeft.MilenorAMC, playback.EventService.MilenorAMC, plugin.LiveDevice.LiveServiceRight?.MilenorAMC, playback.PlaybackServiceRight?.MilenorAMC });
                 Assert.Same(plugin, playback.EventService.VLC.Parent);
+                // The clip player's libraries are looked for beside the plug-in
+                Assert.Equal(Path.GetDirectoryName(typeof(Plugin_AXIS).Assembly.Location), playback.EventService.VLC.VlcLibDirectory.Parent.FullName);
                 // A dual device moves its paired (right) camera
                 Assert.Equal($"http://127.0.0.1:{(dual ? pairedPort : port)}/axis-cgi/com/ptz.cgi", amcs.Last().AMC.PTZControlURL);
             }

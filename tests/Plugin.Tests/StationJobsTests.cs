@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Serialization;
 using CameraStationStandIn;
 using Plugin_AXIS_helper;
 using Xunit;
@@ -33,6 +36,25 @@ namespace Plugin.Tests
             Assert.Equal(MilenorAMC_Status.LIVE, plugin.MilenorAMCs[0].Status);
             Assert.Equal("H264 640x480 15 fps, compression 30", station.GetProfile("cam2").ToString());
             Assert.Equal("1280x720", station.GetProfile("cam1").Resolution);
+            TestHost.Close(plugin);
+        }
+
+        [Fact]
+        public void DualLiveSetsEachSidesOwnProfileOnItsCamera()
+        {
+            AxisDeviceDescription device = Device();
+            device._deviceType = AMC_DEVICE_TYPE.AMC_DUAL;
+            device._pairedSerialNumber = "SN1";
+            device._pairedChangedDefaultACSProfile = true;
+            device._pairedACSResolution = "320x240";
+            device._pairedACSCompression = 20;
+            device._pairedACSEncoding = "JPEG";
+            device._pairedACSFrameRate = 5;
+            Plugin_AXIS plugin = TestHost.Start(device);
+            Assert.True(plugin.LiveDevice.play());
+            Assert.Equal("H264 640x480 15 fps, compression 30", station.GetProfile("cam2").ToString());
+            Assert.Equal("JPEG 320x240 5 fps, compression 20", station.GetProfile("cam1").ToString());
+            Assert.Equal(Media + "live/cam1?resolution=320x240&fps=5", plugin.MilenorAMCs[1].AMC.MediaURL);
             TestHost.Close(plugin);
         }
 
@@ -81,6 +103,23 @@ namespace Plugin.Tests
             Assert.InRange(plugin.MilenorAMCs[0].AMC.CurrentPosition, 3478000, 3490000);
             Assert.Contains("ListRecordingBlocks", station.Received);
             TestHost.Close(plugin);
+        }
+
+        [Fact]
+        public void ARecordingSearchKeepsTheBlocksOfItsWindowOnly()
+        {
+            var acs = new AxisCameraStation("root", "pass", "127.0.0.1", Port);
+            DateTime start = DateTime.Now.AddMinutes(-45), end = DateTime.Now.AddMinutes(-25);
+            List<Recording> found = acs.ACSFindRecordings(start, end, "cam2");
+            Assert.Equal(3, found.Count); // the stand-in's ten-minute blocks overlapping the window
+            Assert.All(found, r => Assert.True(r.StopTimeLocal > start && r.StartTimeLocal < end));
+        }
+
+        [Fact]
+        public void AScheduleDayReadsByItsSchemaName()
+        {
+            var day = new XmlSerializer(typeof(global::Plugin_AXIS.storage.DayOfWeek)).Deserialize(new StringReader("<DayOfWeek>Thursday</DayOfWeek>"));
+            Assert.Equal("Thursday", day.ToString());
         }
 
         [Fact]

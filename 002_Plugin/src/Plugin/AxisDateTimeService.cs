@@ -90,7 +90,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                this.Log.WriteLine("[DEBUG " + System.DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy") + "] " + "DATE SERVICE" + ": " + message);
+                this.Log.WriteLine("[DEBUG " + System.DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy") + "] " + "DATE SERVICE" + ": " + message);
             }
         }
 
@@ -98,7 +98,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                this.Log.WriteLine("[ERROR " + System.DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy") + "] " + "DATE SERVICE" + ": " + message);
+                this.Log.WriteLine("[ERROR " + System.DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy") + "] " + "DATE SERVICE" + ": " + message);
             }
         }
 

@@ -60,7 +60,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                Log.WriteLine($"[DEBUG {String.Format("{0:hh:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"EVENT SERVICE"}: {message}");
+                Log.WriteLine($"[DEBUG {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"EVENT SERVICE"}: {message}");
             }
         }
 
@@ -68,7 +68,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                Log.WriteLine($"[ERROR {String.Format("{0:hh:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"EVENT SERVICE"}: {message}");
+                Log.WriteLine($"[ERROR {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"EVENT SERVICE"}: {message}");
             }
         }
 
@@ -94,7 +94,7 @@ namespace Plugin
         //Sets the VLC player own directory
         private void VlcPane_VlcLibDirectoryNeeded(object sender, Vlc.DotNet.Forms.VlcLibDirectoryNeededEventArgs e)
         {
-            string currentPath = System.Environment.CurrentDirectory;
+            string currentPath = Path.GetDirectoryName(typeof(AxisEventService).Assembly.Location);
             e.VlcLibDirectory = new DirectoryInfo(Path.Combine(currentPath, @"vlc\"));
             sendDebugAll($"Loading VLC from: {e.VlcLibDirectory}");
         }

@@ -157,12 +157,12 @@ namespace Plugin {
         /// </summary>
         private void sendDebugAll(string message) {
             if(Log != null && Log.BaseStream != null)
-                Log.WriteLine(String.Format("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), "LIVE DEVICE", message));
+                Log.WriteLine(String.Format("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), "LIVE DEVICE", message));
         }
 
         private void sendErrorAll(string message) {
             if (Log != null && Log.BaseStream != null)
-                Log.WriteLine(String.Format("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), "LIVE DEVICE", message));
+                Log.WriteLine(String.Format("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), "LIVE DEVICE", message));
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Plugin {
             }
             catch (Exception e) {
                 sendErrorAll("Exception " + e.Message);
-                sendErrorAll("Cannot read vapix version for " + Device._host + ". Please check device connectivity!");
+                sendErrorAll("Cannot read vapix version for " + (paired ? Device._pairedHost : Device._host) + ". Please check device connectivity!");
                 disableAMC(paired);
                 return false;
             }

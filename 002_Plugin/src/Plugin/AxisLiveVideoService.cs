@@ -42,13 +42,13 @@ namespace Plugin
         private void sendDebugAll(string message)
         {
             if (Log != null && Log.BaseStream != null)
-                Log.WriteLine($"[DEBUG {String.Format("{0:hh:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"LIVE VIDEO SERVICE"}: {message}");
+                Log.WriteLine($"[DEBUG {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"LIVE VIDEO SERVICE"}: {message}");
         }
 
         private void sendErrorAll(string message)
         {
             if (Log != null && Log.BaseStream != null)
-                Log.WriteLine($"[ERROR {String.Format("{0:hh:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"LIVE VIDEO SERVICE"}: {message}");
+                Log.WriteLine($"[ERROR {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"LIVE VIDEO SERVICE"}: {message}");
         }
 
         public AxisLiveVideoService(MilenorAMC milenorAMC, StreamWriter logStream, AxisCameraStation acs = null)
@@ -67,6 +67,7 @@ namespace Plugin
                 if (MilenorAMC != null && LiveState != AxisLiveDevice_State.LIVE_ERROR)
                 {
                     MilenorAMC.show();
+                    LiveState = AxisLiveDevice_State.LIVE_AVAILABLE;
 
                     string username = isPaired ? deviceInfo._pairedUsername : deviceInfo._username;
                     string password = isPaired ? deviceInfo._pairedPassword : deviceInfo._password;

@@ -45,7 +45,7 @@ namespace Plugin
             {
                 // "hh" is the 12-hour clock with no AM/PM marker, so 01:00 and 13:00 print the
                 // same.
-                this.Log.WriteLine("[DEBUG " + System.DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy") + "] " + "PTZ SERVICE" + ": " + message);
+                this.Log.WriteLine("[DEBUG " + System.DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy") + "] " + "PTZ SERVICE" + ": " + message);
             }
         }
 
@@ -53,7 +53,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                this.Log.WriteLine("[ERROR " + System.DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy") + "] " + "PTZ SERVICE" + ": " + message);
+                this.Log.WriteLine("[ERROR " + System.DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy") + "] " + "PTZ SERVICE" + ": " + message);
             }
         }
 

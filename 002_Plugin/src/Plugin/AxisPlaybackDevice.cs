@@ -144,13 +144,13 @@ namespace Plugin
 		{
 			// Writes are skipped when no log was given, so every service works without logging.
 			if (Log != null && Log.BaseStream != null)
-				Log.WriteLine("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), "PLAYBACK DEVICE", message);
+				Log.WriteLine("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), "PLAYBACK DEVICE", message);
 		}
 
 		private void sendErrorAll(string message)
 		{
 			if (Log != null && Log.BaseStream != null)
-				Log.WriteLine("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), "PLAYBACK DEVICE", message);
+				Log.WriteLine("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), "PLAYBACK DEVICE", message);
 		}
 
 		/// <summary>
@@ -328,8 +328,8 @@ namespace Plugin
 
 				try
 				{
-					// The clock timer is halted while the devices are re-synced and restarted only
-					// at the end, so displayed times do not advance during the lookup.
+					// The clock timer is halted while the devices are re-synced and restarted at the
+					// end or on a refusal, so displayed times do not advance during the lookup.
 					DateService.stopTimer();
 
 					if (!_useEventTime)
@@ -356,6 +356,7 @@ namespace Plugin
 							PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.ERROR;
 						}
 
+						DateService.startTimer();
 						return false;
 					}
 

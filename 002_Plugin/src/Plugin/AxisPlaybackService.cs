@@ -35,13 +35,13 @@ namespace Plugin
 		private void sendDebugAll(string message)
 		{
 			if (Log != null && Log.BaseStream != null)
-				Log.WriteLine("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), "PLAYBACK SERVICE", message);
+				Log.WriteLine("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), "PLAYBACK SERVICE", message);
 		}
 
 		private void sendErrorAll(string message)
 		{
 			if (Log != null && Log.BaseStream != null)
-				Log.WriteLine("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), "PLAYBACK SERVICE", message);
+				Log.WriteLine("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), "PLAYBACK SERVICE", message);
 		}
 
 		public AxisPlaybackService(StreamWriter logStream, MilenorAMC milenorAMC, AxisCameraStation acs)

@@ -74,7 +74,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                this.Log.WriteLine("[DEBUG " + System.DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy") + "] " + "RECORDINGS SERVICE" + ": " + message);
+                this.Log.WriteLine("[DEBUG " + System.DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy") + "] " + "RECORDINGS SERVICE" + ": " + message);
             }
         }
 
@@ -82,7 +82,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                this.Log.WriteLine("[ERROR " + System.DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy") + "] " + "RECORDINGS SERVICE" + ": " + message);
+                this.Log.WriteLine("[ERROR " + System.DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy") + "] " + "RECORDINGS SERVICE" + ": " + message);
             }
         }
 
@@ -117,6 +117,7 @@ namespace Plugin
             try
             {
                 Recordings.Clear();
+                SeekPosition = 0;
 
                 sendDebugAll("Searching recordings");
                 String username = paired ? device._pairedUsername : device._username;
@@ -213,15 +214,16 @@ namespace Plugin
                     {
                         if (ACS == null)
                         {
-                            // The direct camera list is reversed before use, so element 0 becomes
-                            // the one the code treats as the newest. The camera station list is
-                            // left in the order it came.
-                            Recordings.Reverse();   //Reverse to get the latest recording first
+                            // A camera lists its recordings newest first, so the reversed list
+                            // starts with the oldest in the span, the one covering start, and the
+                            // next ones follow in time. The camera station list is left in the
+                            // order it came.
+                            Recordings.Reverse();   //Reverse to get the earliest recording first
                         }
                         DateTime recording_real_start_time = ACS != null ? ACS.ACSGetRecordingStart(Recordings[0].RecordingId) : recordingTimeStart(device, Recordings[0].RecordingId, paired);
 
                         // A start of MaxValue means the lookup failed; then neither branch runs
-                        // and the old SeekPosition stays.
+                        // and SeekPosition stays 0.
                         if (recording_real_start_time != DateTime.MaxValue && recording_real_start_time <= start)
                         {
                             // If the requested time is earlier than the listed start, start is

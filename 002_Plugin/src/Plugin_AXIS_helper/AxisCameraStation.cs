@@ -284,7 +284,7 @@ namespace Plugin_AXIS_helper
         public List<Recording> ACSFindRecordings(DateTime? start, DateTime? end, string deviceId, int skip = 0, int take = Int32.MaxValue)
         {
             List<Recording> result = new List<Recording>();
-            Plugin_AXIS.storage.Filter filter = ACSCreateDeviceDateFilter(start, DateTime.MaxValue, deviceId);
+            Plugin_AXIS.storage.Filter filter = ACSCreateDeviceDateFilter(start, end, deviceId);
 
             RecordingInformationList recordingList = ACSCall(() => _storageBasicClient.ListRecordings(filter, skip, take));
 
@@ -300,7 +300,7 @@ namespace Plugin_AXIS_helper
 
                             foreach (RecordingBlockInformation block in recordingBlockList.RecordingBlockInformation)
                             {
-                                if (block.StopTime.ToLocalTime() > start)
+                                if (block.StopTime.ToLocalTime() > start && block.StartTime.ToLocalTime() < end)
                                 {
                                     Recording recordingToAdd = new Recording
                                     {
@@ -393,17 +393,20 @@ namespace Plugin_AXIS_helper
                 NetworkCredential credentials = new NetworkCredential(_username, _password);
                 request.Credentials = credentials;
 
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-
-                result = response.Headers.Get("Date");
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                {
+                    result = response.Headers.Get("Date");
+                }
                 
             }
             catch(WebException error)
             {
-                WebResponse errResp = error.Response;
-                if(error.Response != null)
+                using (WebResponse errResp = error.Response)
                 {
-                    result = errResp.Headers.Get("Date");
+                    if(error.Response != null)
+                    {
+                        result = errResp.Headers.Get("Date");
+                    }
                 }                
             }
             return result;

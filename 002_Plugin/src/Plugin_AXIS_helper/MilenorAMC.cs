@@ -113,8 +113,7 @@ namespace Plugin_AXIS_helper
             // debug output gets the message either way.
             if (Log != null && Log.BaseStream != null)
             {
-                // "hh" is a 12-hour clock with no AM/PM mark, so 01:00 and 13:00 log the same.
-                Log.WriteLine(string.Format("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), AMC.Name, message));
+                Log.WriteLine(string.Format("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), AMC.Name, message));
             }
 
             _plugin.SendDebug(string.Format("ERROR on {0}: {1}", AMC.Name, message));
@@ -124,7 +123,7 @@ namespace Plugin_AXIS_helper
         {
             if (Log != null && Log.BaseStream != null)
             {
-                Log.WriteLine(string.Format("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), AMC.Name, message));
+                Log.WriteLine(string.Format("[DEBUG {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), AMC.Name, message));
             }
             _plugin.SendDebug(string.Format("{0}: {1}", AMC.Name, message));
         }
@@ -133,7 +132,7 @@ namespace Plugin_AXIS_helper
         {
             if (Log != null && Log.BaseStream != null)
             {
-                Log.WriteLine(string.Format("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("hh:mm:ss dd-MM-yyyy"), AMC.Name, message));
+                Log.WriteLine(string.Format("[ERROR {0}] {1}: {2}", DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy"), AMC.Name, message));
             }
             _plugin.SendError(string.Format("ERROR {0}: {1}", AMC.Name, message));
         }
@@ -260,6 +259,7 @@ namespace Plugin_AXIS_helper
                     AMC.StretchToFit = true;
                     AMC.EnableAreaZoom = true;
                     AMC.Play();
+                    PlayState = MilenorAMC_PlayState.PLAYING;
                     sendDebugAll("Playing URI " + AMC.MediaURL);
                 }
                 else
@@ -326,7 +326,8 @@ namespace Plugin_AXIS_helper
         {
             try
             {
-                // Layout is held off while the stream is swapped and resumed after play().
+                // Layout is held off while the stream is swapped and resumed afterwards, also when
+                // it fails.
                 _plugin.SuspendLayout();
 
                 sendDebugAll("MilenorAMC.setNewMediaURIAndPlay");
@@ -342,15 +343,17 @@ namespace Plugin_AXIS_helper
                 this.AMC.CurrentPosition = (int)newCurrentPosition;
                 sendDebugAll(" New position: " + AMC.CurrentPosition + " miliseconds from the begining");
                 play();
-                _plugin.ResumeLayout();
-                // play() does not change PlayState itself, so the state is set to PLAYING here,
-                // and only if play() did not throw.
+                // Set only if play() did not throw.
                 PlayState = MilenorAMC_PlayState.PLAYING;
             }
             catch (Exception e)
             {
                 sendDebugAndErrorLog(string.Format("setting new uri to play: {0}", e.Message));
                 throw new Exception(string.Format("Exception: {0}", e.Message));
+            }
+            finally
+            {
+                _plugin.ResumeLayout();
             }
         }
 

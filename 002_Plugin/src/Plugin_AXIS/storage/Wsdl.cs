@@ -36,7 +36,7 @@ namespace Plugin_AXIS.storage {
         Wednesday,
         
         /// <remarks/>
-        Thursdays,
+        Thursday,
         
         /// <remarks/>
         Friday,
