@@ -145,7 +145,7 @@ namespace Plugin_AXIS_helper
                 }
             };
             Plugin_AXIS.camerastation.MediaUri mediaUri = ACSCall(() => _mediaConfigurationClient.GetStreamUri(deviceId, protocolStack));
-            return $"{"axrtsphttp"}://{_host}:{_port + 1}/{mediaUri.Uri.ToString()}";
+            return $"axrtsphttp://{_host}:{_port + 1}/{mediaUri.Uri.ToString()}";
         }
 
         //Makes a station call on a pool thread: under Mono, a call answered by the server's Basic challenge
@@ -305,9 +305,9 @@ namespace Plugin_AXIS_helper
                                     Recording recordingToAdd = new Recording
                                     {
                                         RecordingId = block.RecordingToken,
-                                        StartTime = (DateTime)block.StartTime,
+                                        StartTime = block.StartTime,
                                         StartTimeLocal = block.StartTime.ToLocalTime(),
-                                        StopTime = (DateTime)block.StopTime,
+                                        StopTime = block.StopTime,
                                         StopTimeLocal = block.StopTime.ToLocalTime(),
                                         RecordingStatus = recording.RecordingStatus.ToString(),
                                         type="continuous",
@@ -337,22 +337,19 @@ namespace Plugin_AXIS_helper
         //Gets the recording blocks for a recording id
         public RecordingBlockInformationList ACSGetRecordingBlocks(string recordingID)
         {
-            RecordingBlockInformationList recordingBlockList = new RecordingBlockInformationList();
             Plugin_AXIS.storage.Filter recordingBlockFilter = ACSCreateRecordingFilter(recordingID);
-            return recordingBlockList = ACSCall(() => _storageBasicClient.ListRecordingBlocks(recordingBlockFilter, 0, Int32.MaxValue));
+            return ACSCall(() => _storageBasicClient.ListRecordingBlocks(recordingBlockFilter, 0, Int32.MaxValue));
         }
 
         //Gets the start time of a recording
         public DateTime ACSGetRecordingStart(string recordingID)
         {
-            DateTime start = new DateTime();
             RecordingAttributes attributes = ACSCall(() => _storageBasicClient.GetRecordingAttributes(recordingID));
-            start = attributes.StartTime.ToLocalTime();
-            return start;
+            return attributes.StartTime.ToLocalTime();
         }
 
         //Gets the playback uri of a recording, streamed as RTSP tunnelled over HTTP
-        public string ACSGetPlaybackURI(string recordingId, bool userRTSPOverHttp = true)
+        public string ACSGetPlaybackURI(string recordingId, bool useRTSPOverHttp = true)
         {
             Plugin_AXIS.storage.Transport protocolStack = new Plugin_AXIS.storage.Transport
             {
@@ -367,7 +364,7 @@ namespace Plugin_AXIS_helper
                 }
             };
             Plugin_AXIS.storage.MediaUri mediaUri = ACSCall(() => _storagePlaybackClient.GetPlaybackUri(recordingId, protocolStack));
-            return $"{"axrtsphttp"}://{_host}:{_port + 1}/{mediaUri.Uri.ToString()}";
+            return $"axrtsphttp://{_host}:{_port + 1}/{mediaUri.Uri.ToString()}";
         }
         
         //Gets the date of the ACS from the Date header of an HTTP response, also when the request is rejected
