@@ -212,14 +212,12 @@ namespace Plugin
 						if (!paired)
 						{
 							DeviceTimeLeft = AxisHelper.intParseHttpDate(ACS.ACSGetTime());
-							var tmp = DeviceTimeLeft - DateTime.Now;
-							InitialDeltaLeft = (long)tmp.TotalSeconds;
+							InitialDeltaLeft = (long)(DeviceTimeLeft - DateTime.Now).TotalSeconds;
 						}
 						else
 						{
 							DeviceTimeRight = AxisHelper.intParseHttpDate(ACS.ACSGetTime());
-							var tmp = DeviceTimeRight - DateTime.Now;
-							InitialDeltaRight = (long)tmp.TotalSeconds;
+							InitialDeltaRight = (long)(DeviceTimeRight - DateTime.Now).TotalSeconds;
 						}
 					}
 					catch (Exception ex)
@@ -264,14 +262,12 @@ namespace Plugin
 						if (!paired)
 						{
 							DeviceTimeLeft = DateTime.Parse(answer);
-							var tmp = DeviceTimeLeft - DateTime.Now;
-							InitialDeltaLeft = (long)tmp.TotalSeconds;
+							InitialDeltaLeft = (long)(DeviceTimeLeft - DateTime.Now).TotalSeconds;
 						}
 						else
 						{
 							DeviceTimeRight = DateTime.Parse(answer);
-							var tmp = DeviceTimeRight - DateTime.Now;
-							InitialDeltaRight = (long)tmp.TotalSeconds;
+							InitialDeltaRight = (long)(DeviceTimeRight - DateTime.Now).TotalSeconds;
 						}
 					}
 					catch (Exception ex)
@@ -322,7 +318,6 @@ namespace Plugin
 		{
 			try
 			{
-				long delta;
 				DateTime requestedTime;
 				string mainCameraMediaUri;
 
@@ -363,15 +358,14 @@ namespace Plugin
 					// The recording service may move requestedTime to the moment it can actually
 					// serve, so the delta is taken after this call.
 					RecordingServiceLeft.updateRecordings(Device, ref requestedTime, DateTime.Now, false);
-					delta = (long)(requestedTime - DeviceTimeLeft).TotalSeconds;
-					AccumulatedDeltaLeft = delta;
+					AccumulatedDeltaLeft = (long)(requestedTime - DeviceTimeLeft).TotalSeconds;
 					mainCameraMediaUri = RecordingServiceLeft.getCurrentRecordingUri(Device, false);
 
 					if (!string.IsNullOrEmpty(mainCameraMediaUri))
 					{
-						sendDebugAll("found uri to play in main camera: " + mainCameraMediaUri.ToString());
+						sendDebugAll("found uri to play in main camera: " + mainCameraMediaUri);
 						DateService.goBackMainCamera(requestedTime);
-						PlaybackServiceLeft.goBack(mainCameraMediaUri.ToString(), RecordingServiceLeft.SeekPosition, Device);
+						PlaybackServiceLeft.goBack(mainCameraMediaUri, RecordingServiceLeft.SeekPosition, Device);
 						RecordingServiceLeft.prepareNextRecording();
 						PlaybackServiceLeft.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 						PlaybackServiceLeft.MilenorAMC.PlayState = MilenorAMC_PlayState.PLAYING;
@@ -405,14 +399,13 @@ namespace Plugin
 						sendDebugAll("Trying to go back on SUPPORT camera to " + requestedTime.ToString() + " from current time: " + DeviceTimeRight.ToString());
 
 						RecordingServiceRight.updateRecordings(Device, ref requestedTime, DateTime.Now, true);
-						delta = (long)(requestedTime - DeviceTimeRight).TotalSeconds;
-						AccumulatedDeltaRight = delta;
+						AccumulatedDeltaRight = (long)(requestedTime - DeviceTimeRight).TotalSeconds;
 						string supportURI = RecordingServiceRight.getCurrentRecordingUri(Device, true);
 
 						if (!string.IsNullOrEmpty(supportURI))
 						{
-							sendDebugAll("Found uri to play in support camera " + supportURI.ToString());
-							PlaybackServiceRight.goBack(supportURI.ToString(), RecordingServiceRight.SeekPosition, Device, true);
+							sendDebugAll("Found uri to play in support camera " + supportURI);
+							PlaybackServiceRight.goBack(supportURI, RecordingServiceRight.SeekPosition, Device, true);
 							DateService.goBackSupportCamera(requestedTime);
 							PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 							PlaybackServiceRight.MilenorAMC.PlayState = MilenorAMC_PlayState.PLAYING;
@@ -469,9 +462,9 @@ namespace Plugin
 						
 						if (!string.IsNullOrEmpty(mainCameraMediaUri))
 						{
-							sendDebugAll("found uri to play in main camera: " + mainCameraMediaUri.ToString());
+							sendDebugAll("found uri to play in main camera: " + mainCameraMediaUri);
 							DateService.goBackMainCamera(dt);
-							PlaybackServiceLeft.goBack(mainCameraMediaUri.ToString(), RecordingServiceLeft.SeekPosition, Device);
+							PlaybackServiceLeft.goBack(mainCameraMediaUri, RecordingServiceLeft.SeekPosition, Device);
 							RecordingServiceLeft.prepareNextRecording();
 							PlaybackServiceLeft.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 							PlaybackServiceLeft.MilenorAMC.PlayState = MilenorAMC_PlayState.PLAYING;
@@ -479,7 +472,6 @@ namespace Plugin
 						}
 						else
 						{
-							PlaybackServiceLeft.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 							PlaybackServiceLeft.MilenorAMC.Status = MilenorAMC_Status.ERROR;
 							throw new Exception("Unable to get a valid URI to play back on MAIN camera");
 						}
@@ -498,9 +490,9 @@ namespace Plugin
 						// Recomputes the time from the device time and accumulated delta, since
 						// the clock service is not asked here.
 						DateTime dt = DeviceTimeLeft.AddSeconds(AccumulatedDeltaLeft);
-						sendDebugAll("found uri to play on MAIN camera " + mainCameraMediaUri.ToString());
+						sendDebugAll("found uri to play on MAIN camera " + mainCameraMediaUri);
 						DateService.goBackMainCamera(dt);
-						PlaybackServiceLeft.goBack(mainCameraMediaUri.ToString(), RecordingServiceLeft.SeekPosition, Device);
+						PlaybackServiceLeft.goBack(mainCameraMediaUri, RecordingServiceLeft.SeekPosition, Device);
 						RecordingServiceLeft.prepareNextRecording();
 						PlaybackServiceLeft.MilenorAMC.PlayState = MilenorAMC_PlayState.PLAYING;
 						PlaybackServiceLeft.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
@@ -537,9 +529,9 @@ namespace Plugin
 							
 							if (!string.IsNullOrEmpty(supportMediaUri))
 							{
-								sendDebugAll("found uri to play in SUPPORT camera: " + supportMediaUri.ToString());
+								sendDebugAll("found uri to play in SUPPORT camera: " + supportMediaUri);
 								DateService.goBackSupportCamera(dt);
-								PlaybackServiceRight.goBack(supportMediaUri.ToString(), RecordingServiceRight.SeekPosition, Device);
+								PlaybackServiceRight.goBack(supportMediaUri, RecordingServiceRight.SeekPosition, Device);
 								RecordingServiceRight.prepareNextRecording();
 								PlaybackServiceRight.MilenorAMC.PlayState = MilenorAMC_PlayState.PLAYING;
 								PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
@@ -547,14 +539,12 @@ namespace Plugin
 							}
 							else
 							{
-								PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 								PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.ERROR;
 								throw new Exception("Unable to get a valid URI to play back on SUPPORT camera");
 							}							
 						}
 						catch (Exception e)
 						{
-							PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 							PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.ERROR;
 							sendDebugAll("Exceptions trying to update SUPPORT device " + e.Message);
 						}
@@ -565,9 +555,9 @@ namespace Plugin
 						if (!string.IsNullOrEmpty(supportMediaUri))
 						{
 							DateTime dt = DeviceTimeRight.AddSeconds(AccumulatedDeltaRight);
-							sendDebugAll("found uri to play on SUPPORT camera " + supportMediaUri.ToString());
+							sendDebugAll("found uri to play on SUPPORT camera " + supportMediaUri);
 							DateService.goBackSupportCamera(dt);
-							PlaybackServiceRight.goBack(supportMediaUri.ToString(), RecordingServiceRight.SeekPosition, Device);
+							PlaybackServiceRight.goBack(supportMediaUri, RecordingServiceRight.SeekPosition, Device);
 							RecordingServiceRight.prepareNextRecording();
 							PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.PLAYBACK;
 							PlaybackServiceRight.MilenorAMC.PlayState = MilenorAMC_PlayState.PLAYING;
@@ -649,8 +639,8 @@ namespace Plugin
 
 						if (!string.IsNullOrEmpty(supportURI))
 						{
-							sendDebugAll("Found uri to play in SUPPORT camera " + supportURI.ToString());
-							PlaybackServiceRight.goBack(supportURI.ToString(), RecordingServiceRight.SeekPosition, Device, true);
+							sendDebugAll("Found uri to play in SUPPORT camera " + supportURI);
+							PlaybackServiceRight.goBack(supportURI, RecordingServiceRight.SeekPosition, Device, true);
 							DateService.goBackSupportCamera(eventDate);
 							PlaybackServiceRight.MilenorAMC.Status = MilenorAMC_Status.EVENT;
 						}
