@@ -43,8 +43,6 @@ namespace Plugin
             // Logging is skipped when no writer was given, so the service works without a log.
             if (Log != null && Log.BaseStream != null)
             {
-                // "hh" is the 12-hour clock with no AM/PM marker, so 01:00 and 13:00 print the
-                // same.
                 this.Log.WriteLine("[DEBUG " + System.DateTime.Now.ToString("HH:mm:ss dd-MM-yyyy") + "] " + "PTZ SERVICE" + ": " + message);
             }
         }
@@ -86,9 +84,9 @@ namespace Plugin
                 if (ACS != null)
                 {
                     sendDebugAll("Command sent to ACS");
-                    String pairedACSId = paired ? device._pairedACSId : device._ACSId;
+                    String acsId = paired ? device._pairedACSId : device._ACSId;
                     // The speed is scaled by ten before sending, so speed 5 goes out as speed=50.
-                    ACS.ACSSendPTZCommand(pairedACSId, "move=" + command + "&speed=" + (10*speed).ToString());
+                    ACS.ACSSendPTZCommand(acsId, "move=" + command + "&speed=" + (10*speed).ToString());
                 }
                 else
                 {
@@ -139,8 +137,8 @@ namespace Plugin
                     sendDebugAll("Zoom command with value " + _acsZoomValue + " sent to camera");
 
                     sendDebugAll("Command sent to ACS");
-                    String pairedACSId = paired ? device._pairedACSId : device._ACSId;
-                    ACS.ACSSendPTZCommand(pairedACSId, "zoom=" + _acsZoomValue.ToString());
+                    String acsId = paired ? device._pairedACSId : device._ACSId;
+                    ACS.ACSSendPTZCommand(acsId, "zoom=" + _acsZoomValue.ToString());
                 }
                 else
                 {
@@ -181,8 +179,8 @@ namespace Plugin
                 if (ACS != null)
                 {
                     sendDebugAll("Command sent to ACS");
-                    String pairedACSId = paired ? device._pairedACSId : device._ACSId;
-                    ACS.ACSSendPTZCommand(pairedACSId, "rfocus=" + focusValue.ToString());
+                    String acsId = paired ? device._pairedACSId : device._ACSId;
+                    ACS.ACSSendPTZCommand(acsId, "rfocus=" + focusValue.ToString());
                 }
                 else
                 {
@@ -222,8 +220,8 @@ namespace Plugin
                 if (ACS != null)
                 {
                     sendDebugAll("Command sent to ACS");
-                    String pairedACSId = paired ? device._pairedACSId : device._ACSId;
-                    ACS.ACSSendPTZCommand(pairedACSId, "setserverpresetno=" + presetNumber.ToString());
+                    String acsId = paired ? device._pairedACSId : device._ACSId;
+                    ACS.ACSSendPTZCommand(acsId, "setserverpresetno=" + presetNumber.ToString());
                 }
                 else
                 {
@@ -265,8 +263,8 @@ namespace Plugin
                 if (ACS != null)
                 {
                     sendDebugAll("Command sent to ACS");
-                    String pairedACSId = paired ? device._pairedACSId : device._ACSId;
-                    ACS.ACSSendPTZCommand(pairedACSId, "gotoserverpresetno=" + presetValue.ToString());
+                    String acsId = paired ? device._pairedACSId : device._ACSId;
+                    ACS.ACSSendPTZCommand(acsId, "gotoserverpresetno=" + presetValue.ToString());
                 }
                 else
                 {
@@ -304,8 +302,8 @@ namespace Plugin
                 if (ACS != null)
                 {
                     sendDebugAll("Command sent to ACS");
-                    String pairedACSId = paired ? device._pairedACSId : device._ACSId;
-                    ACS.ACSSendPTZCommand(pairedACSId, "riris=" + irisValue.ToString());
+                    String acsId = paired ? device._pairedACSId : device._ACSId;
+                    ACS.ACSSendPTZCommand(acsId, "riris=" + irisValue.ToString());
                 }
                 else
                 {
