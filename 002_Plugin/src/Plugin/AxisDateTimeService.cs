@@ -23,12 +23,12 @@ namespace Plugin
         /// The timer starts right away, but the clocks stay at MaxValue until a goBack or playEvent
         /// call sets them.
         /// </summary>
-        public AxisDateTimeService(StreamWriter _logStream)
+        public AxisDateTimeService(StreamWriter logStream)
         {
             this.Clock = new Timer();
             this.Clock.Interval = 1000;
             this.Clock.Tick += this.updateTimers;
-            this.Log = _logStream;
+            this.Log = logStream;
             this.startTimer();
         }
 
