@@ -277,9 +277,7 @@ namespace Plugin {
                 if (!paired)
                     Device._isRadar = radar;
 
-                // The 20000 ms timeout is cast to ushort, which holds it because it is below
-                // 65535.
-                AxisHelper.GetFirmwareVersion(host, port, username, password, ref remoteVapixVersionNumber, (ushort)20000);
+                AxisHelper.GetFirmwareVersion(host, port, username, password, ref remoteVapixVersionNumber, 20000);
 
                 // A version of zero means the firmware read did not fill in the value. Either side
                 // then disables its own control and reports failure.

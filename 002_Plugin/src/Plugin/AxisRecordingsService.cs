@@ -353,8 +353,7 @@ namespace Plugin
                     sendDebugAll("Getting current recording from ACS");
                     // This path does not check Index; with Index -1 or an empty list it throws,
                     // and the catch below turns that into null.
-                    String uri = ACS.ACSGetPlaybackURI(Recordings[Index].RecordingId, true);
-                    return uri;
+                    return ACS.ACSGetPlaybackURI(Recordings[Index].RecordingId, true);
                 }
                 else
                 {
