@@ -60,7 +60,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                Log.WriteLine($"[DEBUG {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"EVENT SERVICE"}: {message}");
+                Log.WriteLine($"[DEBUG {DateTime.Now:HH:mm:ss dd-MM-yyyy}] EVENT SERVICE: {message}");
             }
         }
 
@@ -68,7 +68,7 @@ namespace Plugin
         {
             if (Log != null && Log.BaseStream != null)
             {
-                Log.WriteLine($"[ERROR {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"EVENT SERVICE"}: {message}");
+                Log.WriteLine($"[ERROR {DateTime.Now:HH:mm:ss dd-MM-yyyy}] EVENT SERVICE: {message}");
             }
         }
 
@@ -86,7 +86,6 @@ namespace Plugin
             VLC.VlcLibDirectory = null;
             //The VLC libraries are loaded from the local vlc directory shipped with the tool
             VLC.VlcLibDirectoryNeeded += VlcPane_VlcLibDirectoryNeeded;
-            VLC.Name = "vlcPlayer";
             VLC.Hide();
             ((System.ComponentModel.ISupportInitialize)(VLC)).EndInit();
         }

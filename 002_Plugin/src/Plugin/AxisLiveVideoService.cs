@@ -42,13 +42,13 @@ namespace Plugin
         private void sendDebugAll(string message)
         {
             if (Log != null && Log.BaseStream != null)
-                Log.WriteLine($"[DEBUG {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"LIVE VIDEO SERVICE"}: {message}");
+                Log.WriteLine($"[DEBUG {DateTime.Now:HH:mm:ss dd-MM-yyyy}] LIVE VIDEO SERVICE: {message}");
         }
 
         private void sendErrorAll(string message)
         {
             if (Log != null && Log.BaseStream != null)
-                Log.WriteLine($"[ERROR {String.Format("{0:HH:mm:ss dd-MM-yyyy}", DateTime.Now)}] {"LIVE VIDEO SERVICE"}: {message}");
+                Log.WriteLine($"[ERROR {DateTime.Now:HH:mm:ss dd-MM-yyyy}] LIVE VIDEO SERVICE: {message}");
         }
 
         public AxisLiveVideoService(MilenorAMC milenorAMC, StreamWriter logStream, AxisCameraStation acs = null)
