@@ -334,7 +334,6 @@ namespace Plugin_AXIS_helper
                 // stop() sets PlayState to STOPPED, which play() needs, because play() does
                 // nothing while the state is PLAYING.
                 stop();
-                PlayState = MilenorAMC_PlayState.STOPPED;
                 AMC.MediaURL = newMediaURL;
                 sendDebugAll("Trying to play " + newMediaURL);
                 // The position is in milliseconds and is cast to int, so only values up to
@@ -343,8 +342,6 @@ namespace Plugin_AXIS_helper
                 this.AMC.CurrentPosition = (int)newCurrentPosition;
                 sendDebugAll(" New position: " + AMC.CurrentPosition + " miliseconds from the begining");
                 play();
-                // Set only if play() did not throw.
-                PlayState = MilenorAMC_PlayState.PLAYING;
             }
             catch (Exception e)
             {
