@@ -168,8 +168,7 @@ namespace DalriTix
                     // zero, so it equals the thread's total so far.
                     tc.TimeDiff = tc.Thread.UserProcessorTime - tc.TimeBase;
                     tc.TimeBase = tc.Thread.UserProcessorTime;
-                    // Writing the value back matters only if ThreadCounter is a struct; with a
-                    // class this is a no-op.
+                    // ThreadCounter is a struct, so the changed copy is written back.
                     _threadCounters[i] = tc;
                 }
                 catch
